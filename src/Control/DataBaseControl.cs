@@ -1,0 +1,73 @@
+using System.Data;
+using System.Data.SqlClient;
+using System;
+
+namespace ContratoZennono.Control
+{
+    public class DataBaseControl
+    {
+        public DataTable ExecuteReader_Sql(string qry)
+        {
+            DataTable dt = new DataTable();
+
+            using (SqlConnection cn = new SqlConnection(ConectionString()))
+            {
+                SqlCommand cmd = new SqlCommand(qry, cn);
+                cmd.CommandTimeout = 600;
+                cn.Open();
+
+                try
+                {
+                    SqlDataReader sdr = cmd.ExecuteReader();
+
+                    dt.Load(sdr);
+
+                    return dt;
+                }
+                catch (Exception ex)
+                {
+                    throw ex;
+                }
+                finally
+                {
+                    cn.Close();
+                }
+            }
+        }
+        public void ExecuteNonQuery_Sql(string qry)
+        {
+            using (SqlConnection cn = new SqlConnection(ConectionString()))
+            {
+                try
+                {
+                    SqlCommand cmd = new SqlCommand(qry, cn);
+                    cmd.CommandTimeout = 600;
+
+                    cn.Open();
+
+                    cmd.ExecuteNonQuery();
+
+                    return;
+                }
+                catch (Exception ex)
+                {
+                    throw ex;
+                }
+                finally
+                {
+                    cn.Close();
+                }
+            }
+        }
+        private string ConectionString()
+        {
+            string UID = "sa";
+            string PWD = "DB_PASSWORD";
+            string D_BASE = "Contratos_Zennono";
+            string SERVER = "203.0.113.10";
+            string Conn_info = "Data Source = " + SERVER + "; Initial Catalog = " + D_BASE + "; Integrated Security = False; Connection Timeout = 60; User ID = " + UID + "; Password = " + PWD + "";
+
+            return Conn_info;
+        }
+    }
+}
