@@ -61,11 +61,7 @@ namespace ContratoZennono.Control
         }
         private string ConectionString()
         {
-            string UID = "sa";
-            string PWD = "DB_PASSWORD";
-            string D_BASE = "Contratos_Zennono";
-            string SERVER = "203.0.113.10";
-            string Conn_info = "Data Source = " + SERVER + "; Initial Catalog = " + D_BASE + "; Integrated Security = False; Connection Timeout = 60; User ID = " + UID + "; Password = " + PWD + "";
+            string Conn_info = System.Configuration.ConfigurationManager.ConnectionStrings["Contratos_Zennono"].ConnectionString;
 
             return Conn_info;
         }

@@ -20,8 +20,6 @@ namespace ContratoZennono.Control
 
                     
 
-                    smtp.Host = "mail.contratos.example";
-                    smtp.Port = 587;
                     smtp.UseDefaultCredentials = false;
                     smtp.Credentials = nt;            
                                                                               
@@ -62,8 +60,6 @@ namespace ContratoZennono.Control
 
                        
 
-                        smtp.Host = "mail.contratos.example";
-                        smtp.Port = 587;
                         smtp.UseDefaultCredentials = false;
                         smtp.Credentials = nt;
 

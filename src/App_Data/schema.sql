@@ -1,0 +1,28 @@
+-- Banco Contratos_Zennono (SQL Server).
+-- USERS: MainControl.Login lê as colunas 1 a 6 pela posição (NOME, EMAIL, SENHA, CPF, LOJA, PERFIL).
+CREATE TABLE MODELS (
+    ID INT IDENTITY(1,1) PRIMARY KEY,
+    DESCRICAO NVARCHAR(100) NOT NULL
+);
+GO
+CREATE TABLE USERS (
+    ID INT IDENTITY(1,1) PRIMARY KEY,
+    NOME NVARCHAR(100) NOT NULL,
+    EMAIL NVARCHAR(100) NOT NULL,
+    SENHA NVARCHAR(255) NOT NULL,
+    CPF NVARCHAR(20) NOT NULL,
+    LOJA NVARCHAR(100),
+    PERFIL NVARCHAR(20),
+    ATIVO INT NOT NULL DEFAULT 1
+);
+GO
+-- Os mesmos usuários sob o nome usado por Mail e User.ChangePassword; ADMIN = 1 para o perfil ADM.
+CREATE VIEW USUARIOS AS
+    SELECT ID, NOME, EMAIL, SENHA, CPF, LOJA, PERFIL, ATIVO,
+           CASE WHEN PERFIL = 'ADM' THEN 1 ELSE 0 END AS ADMIN
+    FROM USERS;
+GO
+-- Primeiro administrador: senha inicial Admin@123 (na forma de Crypt.EncryptQueryString).
+INSERT INTO USERS (NOME, EMAIL, SENHA, CPF, LOJA, PERFIL, ATIVO)
+VALUES ('ADMINISTRADOR', 'ADMIN@CONTRATOS.EXAMPLE', '3AWsz0VntbCkP1GZEruo2A2', '00000000000', 'Zennono Centro', 'ADM', 1);
+GO

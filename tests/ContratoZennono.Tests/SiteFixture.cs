@@ -1,0 +1,58 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Net.Http;
+using System.Threading;
+using Xunit;
+
+namespace ContratoZennono.Tests
+{
+    /// <summary>Starts the site with the README's start script and stops it afterwards.</summary>
+    public class SiteFixture : IDisposable
+    {
+        public static readonly string Root = FindRoot();
+        public readonly string MailDir = Path.Combine(Path.GetTempPath(), "contratos-mail-" + Guid.NewGuid().ToString("N"));
+        private readonly Process site;
+
+        public SiteFixture()
+        {
+            var info = new ProcessStartInfo("bash", Path.Combine(Root, "start.sh")) { UseShellExecute = false };
+            info.EnvironmentVariables["MAIL_DIR"] = MailDir;
+            site = Process.Start(info);
+            using (var client = new HttpClient())
+            {
+                // Pages compile on their first request, which takes a while under Mono.
+                DateTime deadline = DateTime.Now.AddMinutes(5);
+                while (true)
+                {
+                    try
+                    {
+                        if (client.GetAsync(WebSession.Base + "Login.aspx").Result.IsSuccessStatusCode)
+                            return;
+                    }
+                    catch (AggregateException) { }
+                    if (site.HasExited || DateTime.Now > deadline)
+                        throw new Exception("The site did not start.");
+                    Thread.Sleep(1000);
+                }
+            }
+        }
+
+        public void Dispose()
+        {
+            Process.Start("kill", "-TERM " + site.Id).WaitForExit();
+            site.WaitForExit(60000);
+        }
+
+        private static string FindRoot()
+        {
+            string dir = AppDomain.CurrentDomain.BaseDirectory;
+            while (!File.Exists(Path.Combine(dir, "start.sh")))
+                dir = Path.GetDirectoryName(dir.TrimEnd('/'));
+            return dir;
+        }
+    }
+
+    [CollectionDefinition("site")]
+    public class SiteCollection : ICollectionFixture<SiteFixture> { }
+}
