@@ -74,8 +74,12 @@ namespace ContratoZennono.Control
                 password += RandomChar(allChars);
             }
 
-            // mistura a ordem dos caracteres e retorna o valor
-            password = RandomizeString(password);
+            // mistura a ordem dos caracteres e retorna o valor; as telas tiram os espaços das pontas
+            // da senha digitada, então a senha não começa nem termina com espaço
+            do
+            {
+                password = RandomizeString(password);
+            } while (password.Trim() != password);
             return password;
         }
 

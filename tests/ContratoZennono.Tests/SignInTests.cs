@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using ContratoZennono.Control;
 using Xunit;
 
@@ -24,6 +25,35 @@ namespace ContratoZennono.Tests
             browser.SignIn(AdminEmail, AdminPassword + "x");
             Assert.EndsWith("/View/Login.aspx", browser.Url.AbsolutePath);
             Assert.Contains("Usuário ou senha não está correto.", browser.Html);
+        }
+    }
+
+    public class RulesTests
+    {
+        [Fact]
+        public void GeneratedPasswordsFollowTheRules()
+        {
+            var user = new User();
+            for (int i = 0; i < 300; i++)
+            {
+                string password = user.RandoPassword(user);
+                Assert.InRange(password.Length, 8, 12);
+                Assert.Contains("_", password);
+                Assert.Contains(" ", password);
+                Assert.Contains(password, char.IsLower);
+                Assert.Contains(password, char.IsUpper);
+                Assert.Contains(password, char.IsDigit);
+                Assert.Contains(password, c => "~!@#$%^&*():;[]{}<>,.?/\\|".Contains(c));
+                // The screens trim the typed password, so a mailed one must not start or end with a space.
+                Assert.Equal(password.Trim(), password);
+            }
+        }
+
+        [Fact]
+        public void RandomIntegerCoversBothBounds()
+        {
+            var drawn = Enumerable.Range(0, 500).Select(_ => Crypt.RandomInteger(3, 5)).Distinct().OrderBy(n => n);
+            Assert.Equal(new[] { 3, 4, 5 }, drawn);
         }
     }
 

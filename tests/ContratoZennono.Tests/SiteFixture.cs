@@ -1,7 +1,10 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
+using System.Text;
+using System.Text.RegularExpressions;
 using System.Threading;
 using Xunit;
 
@@ -42,6 +45,16 @@ namespace ContratoZennono.Tests
         {
             Process.Start("kill", "-TERM " + site.Id).WaitForExit();
             site.WaitForExit(60000);
+        }
+
+        /// <summary>The mails sent so far to an address, oldest first, with their bodies decoded.</summary>
+        public string[] MailsTo(string address)
+        {
+            if (!Directory.Exists(MailDir))
+                return new string[0];
+            return Directory.GetFiles(MailDir, "*.eml").OrderBy(f => f).Select(File.ReadAllText)
+                .Select(m => m.Substring(0, m.IndexOf("\r\n\r\n")) + "\n" + Encoding.UTF8.GetString(Convert.FromBase64String(m.Substring(m.IndexOf("\r\n\r\n")))))
+                .Where(m => Regex.IsMatch(m, "^To: .*" + Regex.Escape(address), RegexOptions.Multiline | RegexOptions.IgnoreCase)).ToArray();
         }
 
         private static string FindRoot()

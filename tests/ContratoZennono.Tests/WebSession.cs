@@ -1,13 +1,15 @@
 using System;
 using System.Collections.Generic;
-using System.Linq;
 using System.Net;
 using System.Net.Http;
 using System.Text.RegularExpressions;
 
 namespace ContratoZennono.Tests
 {
-    /// <summary>A browser's session on the site: cookies, redirects and the page's hidden form fields.</summary>
+    /// <summary>
+    /// A browser's session on the site: cookies, redirects, and forms posted with every field the
+    /// page shows, as a browser posts them (disabled fields and unticked boxes left out).
+    /// </summary>
     public class WebSession
     {
         public const string Base = "http://127.0.0.1:8080/View/";
@@ -21,20 +23,66 @@ namespace ContratoZennono.Tests
             return Read(client.GetAsync(new Uri(new Uri(Base), path)).Result);
         }
 
-        /// <summary>Posts the current page's form with its hidden fields and the given ones.</summary>
+        /// <summary>Posts the page's form; each name/value pair fills or ticks a field, null removes it.</summary>
         public string Post(params string[] nameValues)
         {
-            var fields = Regex.Matches(Html, "<input type=\"hidden\" name=\"(__\\w+)\" id=\"\\w+\" value=\"([^\"]*)\"")
-                .Cast<Match>().ToDictionary(m => m.Groups[1].Value, m => WebUtility.HtmlDecode(m.Groups[2].Value));
+            var fields = new Dictionary<string, string>();
+            foreach (Match input in Regex.Matches(Html, "<input ([^>]*)>"))
+            {
+                string attributes = input.Groups[1].Value, type = Attribute(attributes, "type"), name = Attribute(attributes, "name");
+                if (name == null || type == "submit" || Attribute(attributes, "disabled") != null
+                    || (type == "checkbox" && Attribute(attributes, "checked") == null))
+                    continue;
+                fields[name] = Attribute(attributes, "value") ?? (type == "checkbox" ? "on" : "");
+            }
+            foreach (Match select in Regex.Matches(Html, "<select name=\"([^\"]*)\"[^>]*>(.*?)</select>", RegexOptions.Singleline))
+            {
+                Match option = Regex.Match(select.Groups[2].Value, "<option selected=\"selected\" value=\"([^\"]*)\"");
+                if (!option.Success)
+                    option = Regex.Match(select.Groups[2].Value, "<option[^>]* value=\"([^\"]*)\"");
+                if (option.Success)
+                    fields[select.Groups[1].Value] = WebUtility.HtmlDecode(option.Groups[1].Value);
+            }
             for (int i = 0; i < nameValues.Length; i += 2)
-                fields[nameValues[i]] = nameValues[i + 1];
+            {
+                if (nameValues[i + 1] == null)
+                    fields.Remove(nameValues[i]);
+                else
+                    fields[nameValues[i]] = nameValues[i + 1];
+            }
             return Read(client.PostAsync(Url, new FormUrlEncodedContent(fields)).Result);
         }
 
-        public void SignIn(string email, string password)
+        public string Label(string id)
+        {
+            Match label = Regex.Match(Html, "<span id=\"" + id + "\">(.*?)</span>");
+            return label.Success ? WebUtility.HtmlDecode(label.Groups[1].Value) : null;
+        }
+
+        public string SignIn(string email, string password)
         {
             Get("Login.aspx");
-            Post("txbUser", email, "txbPass", password, "btnLogin", "Entrar");
+            return Post("txbUser", email, "txbPass", password, "btnLogin", "Entrar");
+        }
+
+        public static WebSession Admin()
+        {
+            var admin = new WebSession();
+            admin.SignIn(SignInTests.AdminEmail, SignInTests.AdminPassword);
+            return admin;
+        }
+
+        /// <summary>Includes a user through the Users screen of this (administrator's) session.</summary>
+        public void AddUser(string name, string email, string cpf, string password, string profile = "VENDEDOR")
+        {
+            Get("Usuarios.aspx");
+            Post("txbNome", name, "txbEmail", email, "txbCPF", cpf, "txbPass", password, "slctPerfil", profile, "btnIncluir", "Incluir");
+        }
+
+        private static string Attribute(string attributes, string name)
+        {
+            Match value = Regex.Match(attributes, "(?:^|\\s)" + name + "=\"([^\"]*)\"");
+            return value.Success ? WebUtility.HtmlDecode(value.Groups[1].Value) : null;
         }
 
         private string Read(HttpResponseMessage response)

@@ -52,12 +52,12 @@ namespace ContratoZennono.View.Result
 
                 if (Session["User"] == null)
                 {
-                    Response.Redirect("Login.aspx", false);
+                    Response.Redirect("../Login.aspx", false);
                 }
 
                 if (Session["ContratoVD"] == null)
                 {
-                    Response.Redirect("Formulario.aspx",false);
+                    Response.Redirect("../Contratovd.aspx",false);
                     return;
 
                 }

@@ -15,13 +15,13 @@ namespace ContratoZennono.View.Result
 
                 if (Session["Vendedor"] == null)
                 {
-                    Response.Redirect("Login.aspx", false);
+                    Response.Redirect("../Login.aspx", false);
                     return;
                 }
 
                 if (Session["DadosContrato"] == null)
                 {
-                    Response.Redirect("Formulario.aspx", false);
+                    Response.Redirect("../Index.aspx", false);
                     return;
                 }
 

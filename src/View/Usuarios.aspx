@@ -1,0 +1,48 @@
+<%@ Page Language="C#" AutoEventWireup="true" CodeBehind="Usuarios.aspx.cs" Inherits="ContratoZennono.View.Usuarios" %>
+<!DOCTYPE html>
+<html>
+<head runat="server">
+    <meta charset="utf-8" />
+    <title>Contrato Zennono - Usuários</title>
+</head>
+<body>
+    <form id="form1" runat="server">
+        <p>
+            <a href="Index.aspx">Contrato VN</a> <a href="Contratovd.aspx">Contrato VD</a> <a href="Contratob2b.aspx">Contrato B2B</a>
+            <a id="MenuAdm1" runat="server" href="Config.aspx" visible="false">Modelos</a>
+            <a id="MenuAdm2" runat="server" href="Usuarios.aspx" visible="false">Usuários</a>
+            <a href="ChangePassword.aspx">Alterar senha</a> <a href="Login.aspx">Sair</a>
+        </p>
+        <h1>Usuários</h1>
+        <div id="divAlert" runat="server" visible="false"><asp:Label ID="lbAlert" runat="server" /></div>
+        <table border="1">
+            <thead><asp:Literal ID="litTableHeader" runat="server" /></thead>
+            <tbody><asp:Literal ID="litTableBody" runat="server" /></tbody>
+        </table>
+        <h2>Incluir</h2>
+        <p>Nome: <input type="text" id="txbNome" runat="server" /></p>
+        <p>E-mail: <input type="email" id="txbEmail" runat="server" /></p>
+        <p>CPF: <input type="text" id="txbCPF" runat="server" /></p>
+        <p>Senha: <input type="password" id="txbPass" runat="server" /></p>
+        <p>Loja:
+            <select id="slctLoja" runat="server">
+                <option>Zennono Centro</option>
+                <option>Zennono Norte</option>
+                <option>Zennono Sul</option>
+            </select>
+        </p>
+        <p>Perfil:
+            <select id="slctPerfil" runat="server">
+                <option>ADM</option>
+                <option>VENDEDOR</option>
+            </select>
+        </p>
+        <p><asp:Button ID="btnIncluir" runat="server" Text="Incluir" OnClick="btnIncluir_Click" /></p>
+        <h2>Excluir</h2>
+        <p><asp:DropDownList ID="ddlExec" runat="server" /> <asp:Button ID="Button1" runat="server" Text="Excluir" OnClick="btnDelete_Click" /></p>
+        <h2>Nova senha</h2>
+        <p><asp:DropDownList ID="ddlSenha" runat="server" /> <asp:TextBox ID="txbNovaSenha" runat="server" TextMode="Password" />
+            <asp:Button ID="btnAlterar" runat="server" Text="Alterar senha" OnClick="btnAlterar_Click" /></p>
+    </form>
+</body>
+</html>
