@@ -1,6 +1,6 @@
 #!/usr/bin/env bash
 # Builds the site, then serves it at http://127.0.0.1:8080/View/Login.aspx until stopped (Ctrl+C):
-# the SQL Server stand-in on 127.0.0.1:1433, the SMTP stand-in on 127.0.0.1:2525 (mail lands in
+# the SQL Server and SMTP stand-ins on the ports that src/Web.config names (mail lands in
 # $MAIL_DIR, default ./mail), fastcgi-mono-server4 on 127.0.0.1:9000 and nginx with its own config.
 set -euo pipefail
 ROOT="$(cd "$(dirname "$0")" && pwd)"
@@ -19,8 +19,11 @@ stop() {
 trap stop EXIT
 trap 'exit 0' INT TERM
 
-python3 "$ROOT/stubs/sqlserver.py" "$ROOT/src/App_Data/schema.sql" 1433 & pids+=($!)
-python3 "$ROOT/stubs/smtpserver.py" "$MAIL_DIR" 2525 & pids+=($!)
+# The stand-ins listen on the ports that src/Web.config names.
+SQL_PORT=$(sed -n 's/.*Data Source=127\.0\.0\.1,\([0-9]*\);.*/\1/p' "$ROOT/src/Web.config")
+SMTP_PORT=$(sed -n 's/.*<network host="127\.0\.0\.1" port="\([0-9]*\)".*/\1/p' "$ROOT/src/Web.config")
+python3 "$ROOT/stubs/sqlserver.py" "$ROOT/src/App_Data/schema.sql" "$SQL_PORT" & pids+=($!)
+python3 "$ROOT/stubs/smtpserver.py" "$MAIL_DIR" "$SMTP_PORT" & pids+=($!)
 fastcgi-mono-server4 /applications=/:"$ROOT/src" /socket=tcp:127.0.0.1:9000 & pids+=($!)
 
 cat > "$RUN/nginx.conf" <<EOF

@@ -43,7 +43,7 @@
         <p>Preço público: <input type="text" id="txbPrecoPublico" runat="server" /></p>
         <p>Preço de venda: <input type="text" id="txbPrecoVenda" runat="server" /></p>
         <p>Data da compra: <input type="date" id="txbDataCompra" runat="server" /></p>
-        <p>Prazo de entrega: <input type="date" id="txbPrazo" runat="server" /></p>
+        <p>Prazo de entrega (dias): <input type="number" id="txbPrazo" runat="server" /></p>
         <p>Concessionária: <input type="text" id="txbLoja" runat="server" /></p>
         <p>Forma de pagamento: <input type="text" id="txbPagamento" runat="server" /></p>
         <h2>Seminovo</h2>

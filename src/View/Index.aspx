@@ -37,7 +37,7 @@
         <p>Cortesia: <input type="text" id="txbCortesia" runat="server" /></p>
         <p>Observação: <input type="text" id="txbObs" runat="server" /></p>
         <h2>Pagamento</h2>
-        <p>Prazo de entrega: <input type="date" id="txbPrazo" runat="server" /></p>
+        <p>Prazo de entrega (dias): <input type="number" id="txbPrazo" runat="server" /></p>
         <p>Valor do veículo: <input type="text" id="txbValorVeiculo" runat="server" /></p>
         <p>Sinal: <input type="text" id="txbSinal" runat="server" /></p>
         <p>Tributos de comercialização: <input type="number" id="txbValorTributos" runat="server" /></p>

@@ -34,7 +34,7 @@
         <p>Desconto (%): <asp:Label ID="lbDesconto" runat="server" /></p>
         <p>Valor total com desconto: <asp:Label ID="lbValorTotalDesconto" runat="server" /></p>
         <p>Data da compra: <asp:Label ID="lbDataCompra" runat="server" /></p>
-        <p>Prazo de entrega: <asp:Label ID="lbPrazo" runat="server" /></p>
+        <p>Prazo de entrega (dias): <asp:Label ID="lbPrazo" runat="server" /></p>
         <p>Concessionária: <asp:Label ID="lbConcessionaria" runat="server" /></p>
         <p>Forma de pagamento: <asp:Label ID="lbFormaPagamento" runat="server" /></p>
         <h2>Seminovo</h2>

@@ -26,7 +26,7 @@
         <p>Cortesia: <asp:Label ID="lbCortesia" runat="server" /></p>
         <p>Observação: <asp:Label ID="lbObs" runat="server" /></p>
         <h2>Pagamento</h2>
-        <p>Prazo de entrega: <asp:Label ID="lbPrazo" runat="server" /></p>
+        <p>Prazo de entrega (dias): <asp:Label ID="lbPrazo" runat="server" /></p>
         <p>Valor do veículo: <asp:Label ID="lbValorVeiculo" runat="server" /></p>
         <p>Sinal: <asp:Label ID="lbSinal" runat="server" /></p>
         <p>Tributos de comercialização: <asp:Label ID="lbtributo" runat="server" /></p>
