@@ -13,7 +13,7 @@ namespace ContratoZennono.Tests
     /// <summary>Starts the site with the README's start script and stops it afterwards.</summary>
     public class SiteFixture : IDisposable
     {
-        public static readonly string Root = FindRoot();
+        private static readonly string Root = FindRoot();
         public readonly string MailDir = Path.Combine(Path.GetTempPath(), "contratos-mail-" + Guid.NewGuid().ToString("N"));
         private readonly Process site;
 
@@ -52,9 +52,14 @@ namespace ContratoZennono.Tests
         {
             if (!Directory.Exists(MailDir))
                 return new string[0];
-            return Directory.GetFiles(MailDir, "*.eml").OrderBy(f => f).Select(File.ReadAllText)
-                .Select(m => m.Substring(0, m.IndexOf("\r\n\r\n")) + "\n" + Encoding.UTF8.GetString(Convert.FromBase64String(m.Substring(m.IndexOf("\r\n\r\n")))))
+            return Directory.GetFiles(MailDir, "*.eml").OrderBy(f => f).Select(File.ReadAllText).Select(DecodeBody)
                 .Where(m => Regex.IsMatch(m, "^To: .*" + Regex.Escape(address), RegexOptions.Multiline | RegexOptions.IgnoreCase)).ToArray();
+        }
+
+        private static string DecodeBody(string mail)
+        {
+            int bodyStart = mail.IndexOf("\r\n\r\n");
+            return mail.Substring(0, bodyStart) + "\n" + Encoding.UTF8.GetString(Convert.FromBase64String(mail.Substring(bodyStart)));
         }
 
         private static string FindRoot()

@@ -23,7 +23,7 @@ namespace ContratoZennono.Tests
             return Read(client.GetAsync(new Uri(new Uri(Base), path)).Result);
         }
 
-        /// <summary>Posts the page's form; each name/value pair fills or ticks a field, null removes it.</summary>
+        /// <summary>Posts the page's form; each name/value pair fills or ticks a field.</summary>
         public string Post(params string[] nameValues)
         {
             var fields = new Dictionary<string, string>();
@@ -44,12 +44,7 @@ namespace ContratoZennono.Tests
                     fields[select.Groups[1].Value] = WebUtility.HtmlDecode(option.Groups[1].Value);
             }
             for (int i = 0; i < nameValues.Length; i += 2)
-            {
-                if (nameValues[i + 1] == null)
-                    fields.Remove(nameValues[i]);
-                else
-                    fields[nameValues[i]] = nameValues[i + 1];
-            }
+                fields[nameValues[i]] = nameValues[i + 1];
             return Read(client.PostAsync(Url, new FormUrlEncodedContent(fields)).Result);
         }
 
