@@ -25,7 +25,7 @@ namespace ContratoZennono.Control
 
             word = new Application();
 
-            document = new Document();
+            document = null;
             object wordRefMissing = System.Type.Missing;
 
             object isVisible = false;
@@ -71,7 +71,8 @@ namespace ContratoZennono.Control
             {
                 try
                 {
-                    document.Close(ref isVisible, ref wordRefMissing, ref wordRefMissing);
+                    if (document != null)
+                        document.Close(ref isVisible, ref wordRefMissing, ref wordRefMissing);
                     word.Quit(ref wordRefMissing, ref wordRefMissing, ref wordRefMissing);
                 }
                 catch (Exception) { }

@@ -19,21 +19,19 @@ namespace ContratoZennono.Control
             try
             {
                 string Results = "Modelo Cadastrado.";
-                // This lookup trims the name, but the insert and the check below use it exactly as
-                // given.
                 DataTable dt = dbc.ExecuteReader_Sql("SELECT * FROM MODELS WHERE DESCRICAO = '" + EscapeSql(modelo.Trim()) + "'");
                 if (dt.Rows.Count == 0)
                 {
-                    string query = "INSERT INTO MODELS (DESCRICAO) VALUES('" + EscapeSql(modelo) + "')";
+                    string query = "INSERT INTO MODELS (DESCRICAO) VALUES('" + EscapeSql(modelo.Trim()) + "')";
                     dbc.ExecuteNonQuery_Sql(query);
                 } else
                 {
                     Results = "Já existe este modelo.";
                 }
 
-                // Runs after either branch. "Error." is returned only when no row matches the name
-                // exactly as given. A null name fails on Trim and the catch returns that message.
-                dt = dbc.ExecuteReader_Sql("SELECT * FROM MODELS WHERE DESCRICAO = '" + EscapeSql(modelo) + "'");
+                // Runs after either branch. "Error." is returned only when no row matches the
+                // trimmed name. A null name fails on Trim and the catch returns that message.
+                dt = dbc.ExecuteReader_Sql("SELECT * FROM MODELS WHERE DESCRICAO = '" + EscapeSql(modelo.Trim()) + "'");
                 if (dt.Rows.Count == 0)
                 {
                     Results = "Error.";
@@ -101,8 +99,9 @@ namespace ContratoZennono.Control
             DataTable dt = dbc.ExecuteReader_Sql(query);
             if (dt.Rows.Count > 0)
             {
-                // Columns are read by position from SELECT *, so NOME, EMAIL, SENHA, CPF, LOJA and
-                // PERFIL must stay at positions 1 to 6. Senha receives the stored encrypted value.
+                // Columns are read by position from SELECT *, so ID, NOME, EMAIL, SENHA, CPF, LOJA
+                // and PERFIL must stay at positions 0 to 6. Senha receives the stored encrypted value.
+                usr.ID = dt.Rows[0][0].ToString();
                 usr.Nome = dt.Rows[0][1].ToString();
                 usr.Email = dt.Rows[0][2].ToString();
                 usr.Senha = dt.Rows[0][3].ToString();
@@ -141,8 +140,7 @@ namespace ContratoZennono.Control
         {
             try
             {
-                // Matches by NOME, so every user with that name gets the new password.
-                string query = "UPDATE USERS SET SENHA = '" + EscapeSql(Crypt.EncryptQueryString(usr.Senha)) + "' WHERE NOME = '" + EscapeSql(usr.Nome) + "'";
+                string query = "UPDATE USERS SET SENHA = '" + EscapeSql(Crypt.EncryptQueryString(usr.Senha)) + "' WHERE ID = '" + EscapeSql(usr.ID) + "'";
                 dbc.ExecuteNonQuery_Sql(query);
                 string Results = "Senha Alterada";
                 return Results;
@@ -158,8 +156,8 @@ namespace ContratoZennono.Control
         {
             try
             {
-                // Deletes every row with this name.
-                string query = "DELETE FROM USERS WHERE NOME = '" + EscapeSql(usr) + "'";
+                // usr is the user's ID.
+                string query = "DELETE FROM USERS WHERE ID = '" + EscapeSql(usr) + "'";
                 dbc.ExecuteNonQuery_Sql(query);
                 return "Usuário removido.";
             }
@@ -205,15 +203,15 @@ namespace ContratoZennono.Control
             try
             {
                 string cmd = string.Empty;
-                // The first non-empty field wins, in the order Nome, ID, CPF, Email. If all are
-                // empty, cmd stays empty and the query fails. With no matching row, Rows[0]
-                // throws, and the exception text is returned in place of an ID.
-                if (!string.IsNullOrEmpty(usr.Nome))
-                {
-                    cmd = "SELECT ID FROM USERS WHERE NOME = '" + EscapeSql(usr.Nome) + "'";
-                } else if (!string.IsNullOrEmpty(usr.ID))
+                // The first non-empty field wins, in the order ID, Nome, CPF, Email. If all are
+                // empty, cmd stays empty and the query fails. With no matching row, null is
+                // returned.
+                if (!string.IsNullOrEmpty(usr.ID))
                 {
                     cmd = "SELECT ID FROM USERS WHERE ID = '" + EscapeSql(usr.ID) + "'";
+                } else if (!string.IsNullOrEmpty(usr.Nome))
+                {
+                    cmd = "SELECT ID FROM USERS WHERE NOME = '" + EscapeSql(usr.Nome) + "'";
                 } else if (!string.IsNullOrEmpty(usr.CPF))
                 {
                     cmd = "SELECT ID FROM USERS WHERE CPF = '" + EscapeSql(usr.CPF) + "'";
@@ -222,7 +220,7 @@ namespace ContratoZennono.Control
                     cmd = "SELECT ID FROM USERS WHERE EMAIL = '" + EscapeSql(usr.Email) + "'";
                 }
                 DataTable dt = dbc.ExecuteReader_Sql(cmd);
-                if (!string.IsNullOrEmpty(dt.Rows[0][0].ToString()))
+                if (dt.Rows.Count > 0 && !string.IsNullOrEmpty(dt.Rows[0][0].ToString()))
                 {
                     return dt.Rows[0][0].ToString();
                 }
@@ -256,8 +254,7 @@ namespace ContratoZennono.Control
                 Mail mail = new Mail();
                 // usr.Senha keeps the plain new password so LembrarSenha can send it.
                 usr.Senha = usr.RandoPassword(usr);
-                // If Nome is set, it takes priority over CPF and Email in GetId.
-                usr.ID = GetId(usr);
+                usr.ID = dt.Rows[0][0].ToString();
                 if (string.IsNullOrEmpty(usr.ID))
                 {
                     return "Usuario não encontrado";

@@ -23,7 +23,7 @@ namespace ContratoZennono.Control
         {
             try
             {
-                string query = "UPDATE USUARIOS SET SENHA = '" + MainControl.EscapeSql(Crypt.EncryptQueryString(usr.Senha)) + "' WHERE ID = '" + MainControl.EscapeSql(usr.ID) + "'";
+                string query = "UPDATE USERS SET SENHA = '" + MainControl.EscapeSql(Crypt.EncryptQueryString(usr.Senha)) + "' WHERE ID = '" + MainControl.EscapeSql(usr.ID) + "'";
                 DataBaseControl dbc = new DataBaseControl();
                 dbc.ExecuteNonQuery_Sql(query);
                 return "Senha Alterada.";

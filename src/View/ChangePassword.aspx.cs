@@ -29,6 +29,11 @@ namespace ContratoZennono.View
             string AntigSenha = txbSenha.Value.Trim();
             string confirmaSenha = txbSenhaConfirma.Value.Trim();
             User usr = (User)Session["User"];
+            if (usr == null)
+            {
+                Response.Redirect("Login.aspx", true);
+                return;
+            }
             lbAlert.Text = mc.UpdatePassword(usr, AntigSenha, confirmaSenha);
             divAlert.Visible = true;
         }

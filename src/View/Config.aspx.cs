@@ -17,6 +17,12 @@ namespace ContratoZennono.View
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            User usr = (User)Session["User"];
+            if (IsPostBack && (usr == null || usr.Perfil != "ADM"))
+            {
+                Response.Redirect("Login.aspx", true);
+                return;
+            }
             if (!IsPostBack)
             {
                 ListModels();
@@ -92,7 +98,7 @@ namespace ContratoZennono.View
                 Corpo.AppendLine("<tr>");
                 for (int j = 0; j < dt.Columns.Count; j++)
                 {//Vetical loop to generate number of columns required
-                    Corpo.AppendLine("<td>"); Corpo.AppendLine(dt.Rows[i][j].ToString()); Corpo.AppendLine("</td>");
+                    Corpo.AppendLine("<td>"); Corpo.AppendLine(HttpUtility.HtmlEncode(dt.Rows[i][j].ToString())); Corpo.AppendLine("</td>");
                 }
                 Corpo.AppendLine("</tr>");
             }

@@ -332,6 +332,11 @@ namespace ContratoZennono.View
 
 
             User user = (User)Session["User"];
+            if (user == null)
+            {
+                Response.Redirect("Login.aspx", true);
+                return;
+            }
             Session["Vendedor"] = user.Nome;
 
 

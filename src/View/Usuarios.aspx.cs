@@ -33,6 +33,12 @@ namespace ContratoZennono.View
 
         protected void Page_Load(object sender, EventArgs e)
         {
+            User usr = (User)Session["User"];
+            if (IsPostBack && (usr == null || usr.Perfil != "ADM"))
+            {
+                Response.Redirect("Login.aspx", true);
+                return;
+            }
 
             if (!IsPostBack)
             {
@@ -75,11 +81,13 @@ namespace ContratoZennono.View
             litTableBody.Text = GerarCorpo(list);
 
             ddlExec.DataSource = list;
-            ddlExec.DataValueField = "NOME";
+            ddlExec.DataTextField = "NOME";
+            ddlExec.DataValueField = "ID";
             ddlExec.DataBind();
 
             ddlSenha.DataSource = list;
-            ddlSenha.DataValueField = "NOME";
+            ddlSenha.DataTextField = "NOME";
+            ddlSenha.DataValueField = "ID";
             ddlSenha.DataBind();
 
         }
@@ -132,12 +140,12 @@ namespace ContratoZennono.View
 
         protected void btnDelete_Click(object sender, EventArgs e)
         {
-            string nome = ddlExec.SelectedValue.ToString();
+            string id = ddlExec.SelectedValue.ToString();
             string message = "";
 
             MainControl control = new MainControl();
 
-            message = control.DeleteUser(nome);
+            message = control.DeleteUser(id);
 
             lbAlert.Text = message;
             divAlert.Visible = true;
@@ -188,7 +196,7 @@ namespace ContratoZennono.View
                     else
                     {
 
-                        stb.AppendLine(dt.Rows[i][j].ToString().ToLower());
+                        stb.AppendLine(HttpUtility.HtmlEncode(dt.Rows[i][j].ToString().ToLower()));
                     }
 
                     stb.AppendLine("</td>");
@@ -204,7 +212,7 @@ namespace ContratoZennono.View
         protected void btnAlterar_Click(object sender, EventArgs e)
         {
             User user = new User();
-            user.Nome = ddlSenha.SelectedValue.ToString();
+            user.ID = ddlSenha.SelectedValue.ToString();
             user.Senha = txbNovaSenha.Text;
 
             MainControl control = new MainControl();

@@ -37,7 +37,9 @@ namespace ContratoZennono.Tests
         [Fact]
         public void ForgotPasswordMailsANewPasswordThatSignsIn()
         {
-            WebSession.Admin().AddUser("Esquecido", "esquecido@contratos.example", "44444444444", "Antiga#4");
+            var admin = WebSession.Admin();
+            admin.AddUser("Esquecido Antes", "antes@contratos.example", "44444444444", "Antes#4");
+            admin.AddUser("Esquecido", "esquecido@contratos.example", "44444444444", "Antiga#4");
             var visitor = new WebSession();
             visitor.Get("Forgot.aspx");
             visitor.Post("txbCPF", "44444444444", "txbEmail", "outro@contratos.example", "btnSend", "Enviar");
@@ -52,6 +54,8 @@ namespace ContratoZennono.Tests
             user.SignIn("esquecido@contratos.example", "Antiga#4");
             Assert.EndsWith("/View/Login.aspx", user.Url.AbsolutePath);
             user.SignIn("esquecido@contratos.example", password);
+            Assert.EndsWith("/View/Index.aspx", user.Url.AbsolutePath);
+            user.SignIn("antes@contratos.example", "Antes#4");
             Assert.EndsWith("/View/Index.aspx", user.Url.AbsolutePath);
         }
 
@@ -68,26 +72,67 @@ namespace ContratoZennono.Tests
 
             admin.AddUser("Joao Lima", "joao@contratos.example", "66666666666", "Joao#123");
             Assert.Equal("Usuário cadastrado com sucesso.", admin.Label("lbAlert"));
-            Assert.Contains("joao lima", admin.Html);
             var joao = new WebSession();
             joao.SignIn("joao@contratos.example", "Joao#123");
             Assert.EndsWith("/View/Index.aspx", joao.Url.AbsolutePath);
             Assert.DoesNotContain("id=\"MenuAdm1\"", joao.Html);
+            admin.AddUser("Joao Lima", "joao2@contratos.example", "66666666667", "Joao#222");
+            admin.AddUser("Lima & Filhos", "lima@contratos.example", "66666666668", "Lima#333");
+            Assert.Contains("lima &amp; filhos", admin.Html);
+            string joao2 = Regex.Match(admin.Html.Replace("\r", ""), "<td>\n(\\d+)\n</td>\n<td>\njoao lima\n</td>\n<td>\njoao2@").Groups[1].Value;
 
-            admin.Post("ddlSenha", "JOAO LIMA", "txbNovaSenha", "Nova#456", "btnAlterar", "Alterar senha");
+            admin.Post("ddlSenha", joao2, "txbNovaSenha", "Nova#456", "btnAlterar", "Alterar senha");
             Assert.Equal("Senha Alterada", admin.Label("lbAlert"));
-            joao.SignIn("joao@contratos.example", "Nova#456");
+            joao.SignIn("joao2@contratos.example", "Nova#456");
+            Assert.EndsWith("/View/Index.aspx", joao.Url.AbsolutePath);
+            joao.SignIn("joao@contratos.example", "Joao#123");
             Assert.EndsWith("/View/Index.aspx", joao.Url.AbsolutePath);
 
-            admin.Post("ddlExec", "JOAO LIMA", "Button1", "Excluir");
+            admin.Post("ddlExec", joao2, "Button1", "Excluir");
             Assert.Equal("Usuário removido.", admin.Label("lbAlert"));
-            Assert.DoesNotContain("joao lima", admin.Html);
+            Assert.DoesNotContain("joao2@", admin.Html);
+            Assert.Contains("joao@", admin.Html);
+        }
+
+        [Fact]
+        public void AdminScreensActOnlyForASignedInAdministrator()
+        {
+            var admin = WebSession.Admin();
+            admin.AddUser("Vendedor Cinco", "vendedor5@contratos.example", "88888888888", "Senha#5");
+            var seller = new WebSession();
+            seller.SignIn("vendedor5@contratos.example", "Senha#5");
+            seller.AddUser("Intruso", "intruso@contratos.example", "99999999999", "Senha#9", "ADM");
+            Assert.EndsWith("/View/Login.aspx", seller.Url.AbsolutePath);
+            seller.Get("Config.aspx");
+            seller.Post("txbModelo", "Intruso", "btnIncluir", "Incluir");
+            Assert.EndsWith("/View/Login.aspx", seller.Url.AbsolutePath);
+
+            admin.Get("Usuarios.aspx");
+            string id = Regex.Match(admin.Html, "<option value=\"(\\d+)\">VENDEDOR CINCO</option>").Groups[1].Value;
+            admin.Expire();
+            admin.Post("ddlSenha", id, "txbNovaSenha", "Outra#5", "btnAlterar", "Alterar senha");
+            Assert.EndsWith("/View/Login.aspx", admin.Url.AbsolutePath);
+            var other = WebSession.Admin();
+            other.Get("Usuarios.aspx");
+            other.Expire();
+            other.Post("ddlExec", id, "Button1", "Excluir");
+            Assert.EndsWith("/View/Login.aspx", other.Url.AbsolutePath);
+
+            var check = WebSession.Admin();
+            check.Get("Usuarios.aspx");
+            Assert.DoesNotContain("intruso", check.Html);
+            check.Get("Config.aspx");
+            Assert.DoesNotContain("Intruso", check.Html);
+            seller.SignIn("vendedor5@contratos.example", "Senha#5");
+            Assert.EndsWith("/View/Index.aspx", seller.Url.AbsolutePath);
         }
 
         [Fact]
         public void ChangeOwnPasswordChecksConfirmationAndCurrentPassword()
         {
-            WebSession.Admin().AddUser("Ana Reis", "ana@contratos.example", "77777777777", "Ana#1234");
+            var admin = WebSession.Admin();
+            admin.AddUser("Ana Reis", "outra.ana@contratos.example", "77777777770", "Outra#12");
+            admin.AddUser("Ana Reis", "ana@contratos.example", "77777777777", "Ana#1234");
             var ana = new WebSession();
             ana.SignIn("ana@contratos.example", "Ana#1234");
             ana.Get("ChangePassword.aspx");

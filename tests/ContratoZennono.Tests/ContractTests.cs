@@ -36,6 +36,11 @@ namespace ContratoZennono.Tests
             Assert.Equal("30/11/2026", admin.Label("lbDataAvaliacao"));
             string month = new CultureInfo("pt-BR").DateTimeFormat.GetMonthName(DateTime.Now.Month);
             Assert.EndsWith(DateTime.Now.Day + " de " + month + " de " + DateTime.Now.Year, admin.Label("lbDataAtual"), System.StringComparison.OrdinalIgnoreCase);
+
+            admin.Get("Index.aspx");
+            admin.Expire();
+            admin.Post("txbCliente", "Carlos Dias", "btnContrato", "Gerar contrato");
+            Assert.EndsWith("/View/Login.aspx", admin.Url.AbsolutePath);
         }
 
         [Fact]
@@ -58,6 +63,14 @@ namespace ContratoZennono.Tests
             Assert.Equal("30/11/2026", admin.Label("lbDataAvaliacao"));
             Assert.Equal("ABC1D23", admin.Label("lbPlacaSeminovo"));
             Assert.Equal("5", admin.Label("lbDesconto"));
+
+            var expired = new WebSession(followRedirects: false);
+            expired.SignIn(SignInTests.AdminEmail, SignInTests.AdminPassword);
+            expired.Get("Contratovd.aspx");
+            expired.Expire();
+            expired.Post("txbCliente", "Bruna Alves", "txbCEP", "01001000", "txbDataCompra", "2026-12-01", "btnContrato", "Gerar contrato");
+            expired.Get("Result/ResultContratoVD.aspx");
+            Assert.DoesNotContain("Bruna Alves", expired.Html);
         }
 
         [Fact]

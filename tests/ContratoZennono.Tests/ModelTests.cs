@@ -21,6 +21,8 @@ namespace ContratoZennono.Tests
             Assert.Contains("<td>\nCronos\n</td>", admin.Html.Replace("\r", ""));
             admin.Post("txbModelo", "cronos", "btnIncluir", "Incluir");
             Assert.Equal("Já existe este modelo.", admin.Label("lbAlert"));
+            admin.Post("txbModelo", "Toro <4x4>", "btnIncluir", "Incluir");
+            Assert.Contains("<td>\nToro &lt;4x4&gt;\n</td>", admin.Html.Replace("\r", ""));
 
             var form = WebSession.Admin();
             form.Get("Contratovd.aspx");

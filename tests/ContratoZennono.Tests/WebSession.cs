@@ -13,7 +13,13 @@ namespace ContratoZennono.Tests
     public class WebSession
     {
         public const string Base = "http://127.0.0.1:8080/View/";
-        private readonly HttpClient client = new HttpClient(new HttpClientHandler { CookieContainer = new CookieContainer() });
+        private readonly CookieContainer cookies = new CookieContainer();
+        private readonly HttpClient client;
+
+        public WebSession(bool followRedirects = true)
+        {
+            client = new HttpClient(new HttpClientHandler { CookieContainer = cookies, AllowAutoRedirect = followRedirects });
+        }
 
         public string Html { get; private set; }
         public Uri Url { get; private set; }
@@ -46,6 +52,13 @@ namespace ContratoZennono.Tests
             for (int i = 0; i < nameValues.Length; i += 2)
                 fields[nameValues[i]] = nameValues[i + 1];
             return Read(client.PostAsync(Url, new FormUrlEncodedContent(fields)).Result);
+        }
+
+        /// <summary>The session ends on the site (as when it times out) while the open page stays.</summary>
+        public void Expire()
+        {
+            foreach (Cookie cookie in cookies.GetCookies(new Uri(Base)))
+                cookie.Expired = true;
         }
 
         public string Label(string id)

@@ -53,6 +53,7 @@ namespace ContratoZennono.View.Result
                 if (Session["User"] == null)
                 {
                     Response.Redirect("../Login.aspx", false);
+                    return;
                 }
 
                 if (Session["ContratoVD"] == null)
