@@ -19,10 +19,11 @@ namespace ContratoZennono.Control
             try
             {
                 string Results = "Modelo Cadastrado.";
-                DataTable dt = dbc.ExecuteReader_Sql("SELECT * FROM MODELS WHERE DESCRICAO = '" + EscapeSql(modelo.Trim()) + "'");
+                modelo = modelo.Trim();
+                DataTable dt = dbc.ExecuteReader_Sql("SELECT * FROM MODELS WHERE DESCRICAO = '" + EscapeSql(modelo) + "'");
                 if (dt.Rows.Count == 0)
                 {
-                    string query = "INSERT INTO MODELS (DESCRICAO) VALUES('" + EscapeSql(modelo.Trim()) + "')";
+                    string query = "INSERT INTO MODELS (DESCRICAO) VALUES('" + EscapeSql(modelo) + "')";
                     dbc.ExecuteNonQuery_Sql(query);
                 } else
                 {
@@ -31,7 +32,7 @@ namespace ContratoZennono.Control
 
                 // Runs after either branch. "Error." is returned only when no row matches the
                 // trimmed name. A null name fails on Trim and the catch returns that message.
-                dt = dbc.ExecuteReader_Sql("SELECT * FROM MODELS WHERE DESCRICAO = '" + EscapeSql(modelo.Trim()) + "'");
+                dt = dbc.ExecuteReader_Sql("SELECT * FROM MODELS WHERE DESCRICAO = '" + EscapeSql(modelo) + "'");
                 if (dt.Rows.Count == 0)
                 {
                     Results = "Error.";
