@@ -28,7 +28,7 @@ namespace ContratoZennono.Control
             document = null;
             object wordRefMissing = System.Type.Missing;
 
-            object isVisible = false;
+            object saveChanges = false;
 
             try
             {
@@ -64,7 +64,7 @@ namespace ContratoZennono.Control
                     ref wordRefMissing, ref wordRefMissing, ref wordRefMissing, ref wordRefMissing,
                     ref wordRefMissing, ref wordRefMissing,ref wordRefMissing, ref wordRefMissing);
 
-                document.Close(ref isVisible, ref wordRefMissing, ref wordRefMissing);
+                document.Close(ref saveChanges, ref wordRefMissing, ref wordRefMissing);
                 word.Quit(ref wordRefMissing, ref wordRefMissing, ref wordRefMissing);
             }
             catch (Exception ex)
@@ -72,7 +72,7 @@ namespace ContratoZennono.Control
                 try
                 {
                     if (document != null)
-                        document.Close(ref isVisible, ref wordRefMissing, ref wordRefMissing);
+                        document.Close(ref saveChanges, ref wordRefMissing, ref wordRefMissing);
                     word.Quit(ref wordRefMissing, ref wordRefMissing, ref wordRefMissing);
                 }
                 catch (Exception) { }
