@@ -70,7 +70,7 @@ namespace ContratoZennono.Control
 
                         for (int i = 0; i < emailsAdmins.Count; i++)
                         {
-                            mail.To.Add(emailsAdmins[i].ToString());
+                            mail.To.Add(emailsAdmins[i]);
                         }
 
                         smtp.Send(mail);

@@ -58,7 +58,7 @@ namespace ContratoZennono.View
         [ScriptMethod]
         protected void btnDelete_Click(object sender, EventArgs e)
         {
-            string modelo = ddlExec.SelectedValue.ToString();
+            string modelo = ddlExec.SelectedValue;
             MainControl mc = new MainControl();
             lbAlert.Text = mc.DeleteModel(modelo);
             divAlert.Visible = true;

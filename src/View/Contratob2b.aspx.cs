@@ -109,7 +109,7 @@ namespace ContratoZennono.View
             {
                 cb2.cbIpiO = "Não";
             }            
-            cb2.Veiculo = ddlModels.SelectedValue.ToString();
+            cb2.Veiculo = ddlModels.SelectedValue;
             cb2.Cor = txbCor.Value;
             cb2.Qtd = txbQtde.Value;
             if (txbOpcional.Value == string.Empty)

@@ -76,7 +76,7 @@ namespace ContratoZennono.View
             cvd.NomeCliente = txbCliente.Value;
             cvd.Categoria = txbCategoria.Value;
             cvd.Vendedor = txbVendedor.Value;
-            cvd.Modelo = ddlModels.SelectedValue.ToString();
+            cvd.Modelo = ddlModels.SelectedValue;
             cvd.Qtd = txbQtde.Value;
             cvd.Cor = txbCor.Value;
             cvd.AnoModelo = txbAno.Value + "/" + txbModelo.Value;

@@ -109,35 +109,35 @@ namespace ContratoZennono.View
         {
             ContratoVN contrato = new ContratoVN();
 
-            contrato.Vendedor = txbVendedor.Value.ToString();
-            contrato.Cliente = txbCliente.Value.ToString();
-            contrato.RG = txbRG.Value.ToString();
-            contrato.CPF = txbCPFCNPJ.Value.ToString();
-            contrato.Telefone1 = telefone1.Value.ToString();
-            contrato.Email = txbEmail.Value.ToString();
-            contrato.Endereco = txbEndereco.Value.ToString();
-            contrato.Bairro = txbBairro.Value.ToString();
-            contrato.Numero = txbNumero.Value.ToString();
-            contrato.Complemento = txbComplemento.Value.ToString();
-            contrato.CEP = txbCEP.Value.ToString();
-            contrato.Cidade = txbCidade.Value.ToString();
-            contrato.Estado = txbEstado.Value.ToString();
+            contrato.Vendedor = txbVendedor.Value;
+            contrato.Cliente = txbCliente.Value;
+            contrato.RG = txbRG.Value;
+            contrato.CPF = txbCPFCNPJ.Value;
+            contrato.Telefone1 = telefone1.Value;
+            contrato.Email = txbEmail.Value;
+            contrato.Endereco = txbEndereco.Value;
+            contrato.Bairro = txbBairro.Value;
+            contrato.Numero = txbNumero.Value;
+            contrato.Complemento = txbComplemento.Value;
+            contrato.CEP = txbCEP.Value;
+            contrato.Cidade = txbCidade.Value;
+            contrato.Estado = txbEstado.Value;
 
-            contrato.Veiculo = ddlModels.SelectedValue.ToString();
-            contrato.Ano = txbAno.Value.ToString();
-            contrato.Modelo = txbModelo.Value.ToString();
-            contrato.Cor = txbCor.Value.ToString();
-            contrato.Opcional = txbOpcional.Value.ToString();
-            contrato.Cortesia = txbCortesia.Value.ToString();
-            contrato.Observacao = txbObs.Value.ToString();
+            contrato.Veiculo = ddlModels.SelectedValue;
+            contrato.Ano = txbAno.Value;
+            contrato.Modelo = txbModelo.Value;
+            contrato.Cor = txbCor.Value;
+            contrato.Opcional = txbOpcional.Value;
+            contrato.Cortesia = txbCortesia.Value;
+            contrato.Observacao = txbObs.Value;
 
-            contrato.Prazo = txbPrazo.Value.ToString();
-            contrato.Veiculo = txbValorVeiculo.Value.ToString();
-            contrato.Sinal = txbSinal.Value.ToString();
-            contrato.VeiculoSeminovo = txbVeiculoSeminovo.Value.ToString();
-            contrato.Avaliacao = txbAvaliacao.Value.ToString();
-            contrato.DataAvaliacao = txbDataAvaliacao.Value.ToString();
-            contrato.Loja = txbLoja.Value.ToString();
+            contrato.Prazo = txbPrazo.Value;
+            contrato.Veiculo = txbValorVeiculo.Value;
+            contrato.Sinal = txbSinal.Value;
+            contrato.VeiculoSeminovo = txbVeiculoSeminovo.Value;
+            contrato.Avaliacao = txbAvaliacao.Value;
+            contrato.DataAvaliacao = txbDataAvaliacao.Value;
+            contrato.Loja = txbLoja.Value;
 
             contrato.Procedencia = 0;
             contrato.DebitoMulta = 0;
@@ -171,9 +171,9 @@ namespace ContratoZennono.View
 
             }
 
-            contrato.Multas = txbMultas.Text.ToString();
-            contrato.TaxaAnual = txbTaxaAnual.Value.ToString();
-            contrato.Limitacao = txbLimitacao.Value.ToString();
+            contrato.Multas = txbMultas.Text;
+            contrato.TaxaAnual = txbTaxaAnual.Value;
+            contrato.Limitacao = txbLimitacao.Value;
 
             if (CheckBox1.Checked)
             {
@@ -255,42 +255,42 @@ namespace ContratoZennono.View
             }
 
 
-            contrato.Multas = txbMultas.Text.ToString();
-            contrato.TaxaAnual = txbTaxaAnual.Value.ToString();
-            contrato.Limitacao = txbLimitacao.Value.ToString();
+            contrato.Multas = txbMultas.Text;
+            contrato.TaxaAnual = txbTaxaAnual.Value;
+            contrato.Limitacao = txbLimitacao.Value;
         }
         protected void btnSalvar_Click(object sender, EventArgs e)
         {
             ContratoVN contrato = new ContratoVN();
 
-            contrato.Vendedor = txbVendedor.Value.ToString();
-            contrato.Cliente = txbCliente.Value.ToString();
-            contrato.RG = txbRG.Value.ToString();
-            contrato.CPF = txbCPFCNPJ.Value.ToString();
-            contrato.Telefone1 = telefone1.Value.ToString();
-            contrato.Email = txbEmail.Value.ToString();
-            contrato.Endereco = txbEndereco.Value.ToString();
-            contrato.Bairro = txbBairro.Value.ToString();
-            contrato.Numero = txbNumero.Value.ToString();
-            contrato.Complemento = txbComplemento.Value.ToString();
-            contrato.CEP = txbCEP.Value.ToString();
-            contrato.Cidade = txbCidade.Value.ToString();
-            contrato.Estado = txbEstado.Value.ToString();
-            contrato.Veiculo = ddlModels.SelectedValue.ToString();
-            contrato.Ano = txbAno.Value.ToString();
-            contrato.Modelo = txbModelo.Value.ToString();
-            contrato.Cor = txbCor.Value.ToString();
-            contrato.Opcional = txbOpcional.Value.ToString();
-            contrato.Cortesia = txbCortesia.Value.ToString();
-            contrato.Observacao = txbObs.Value.ToString();
-            contrato.Prazo = txbPrazo.Value.ToString();
-            contrato.ValorVeiculo = txbValorVeiculo.Value.ToString();
-            contrato.Sinal = txbSinal.Value.ToString();
-            contrato.VeiculoSeminovo = txbVeiculoSeminovo.Value.ToString();
-            contrato.Avaliacao = txbAvaliacao.Value.ToString();
-            contrato.DataAvaliacao = txbDataAvaliacao.Value.ToString();
-            contrato.Loja = txbLoja.Value.ToString();
-            contrato.TributoComercial = txbValorTributos.Value.ToString();
+            contrato.Vendedor = txbVendedor.Value;
+            contrato.Cliente = txbCliente.Value;
+            contrato.RG = txbRG.Value;
+            contrato.CPF = txbCPFCNPJ.Value;
+            contrato.Telefone1 = telefone1.Value;
+            contrato.Email = txbEmail.Value;
+            contrato.Endereco = txbEndereco.Value;
+            contrato.Bairro = txbBairro.Value;
+            contrato.Numero = txbNumero.Value;
+            contrato.Complemento = txbComplemento.Value;
+            contrato.CEP = txbCEP.Value;
+            contrato.Cidade = txbCidade.Value;
+            contrato.Estado = txbEstado.Value;
+            contrato.Veiculo = ddlModels.SelectedValue;
+            contrato.Ano = txbAno.Value;
+            contrato.Modelo = txbModelo.Value;
+            contrato.Cor = txbCor.Value;
+            contrato.Opcional = txbOpcional.Value;
+            contrato.Cortesia = txbCortesia.Value;
+            contrato.Observacao = txbObs.Value;
+            contrato.Prazo = txbPrazo.Value;
+            contrato.ValorVeiculo = txbValorVeiculo.Value;
+            contrato.Sinal = txbSinal.Value;
+            contrato.VeiculoSeminovo = txbVeiculoSeminovo.Value;
+            contrato.Avaliacao = txbAvaliacao.Value;
+            contrato.DataAvaliacao = txbDataAvaliacao.Value;
+            contrato.Loja = txbLoja.Value;
+            contrato.TributoComercial = txbValorTributos.Value;
             contrato.Procedencia = 0;
             contrato.DebitoMulta = 0;
             contrato.DebitoImposto = 0;
@@ -323,9 +323,9 @@ namespace ContratoZennono.View
 
             }
 
-            contrato.Multas = txbMultas.Text.ToString();
-            contrato.TaxaAnual = txbTaxaAnual.Value.ToString();
-            contrato.Limitacao = txbLimitacao.Value.ToString();
+            contrato.Multas = txbMultas.Text;
+            contrato.TaxaAnual = txbTaxaAnual.Value;
+            contrato.Limitacao = txbLimitacao.Value;
 
 
             Session["DadosContrato"] = contrato;

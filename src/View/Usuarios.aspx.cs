@@ -140,7 +140,7 @@ namespace ContratoZennono.View
 
         protected void btnDelete_Click(object sender, EventArgs e)
         {
-            string id = ddlExec.SelectedValue.ToString();
+            string id = ddlExec.SelectedValue;
             string message = "";
 
             MainControl control = new MainControl();
@@ -212,7 +212,7 @@ namespace ContratoZennono.View
         protected void btnAlterar_Click(object sender, EventArgs e)
         {
             User user = new User();
-            user.ID = ddlSenha.SelectedValue.ToString();
+            user.ID = ddlSenha.SelectedValue;
             user.Senha = txbNovaSenha.Text;
 
             MainControl control = new MainControl();
