@@ -61,9 +61,7 @@ namespace ContratoZennono.Control
         }
         private string ConectionString()
         {
-            string Conn_info = System.Configuration.ConfigurationManager.ConnectionStrings["Contratos_Zennono"].ConnectionString;
-
-            return Conn_info;
+            return System.Configuration.ConfigurationManager.ConnectionStrings["Contratos_Zennono"].ConnectionString;
         }
     }
 }

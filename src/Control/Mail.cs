@@ -12,18 +12,11 @@ namespace ContratoZennono.Control
         {
             using (SmtpClient smtp = new SmtpClient())
             {                
-                NetworkCredential nt = new NetworkCredential("SMTP_USER", "SMTP_PASSWORD");
-
                 using (MailMessage mail = new MailMessage())
                 {
-                    MailAddress mailAddr = new MailAddress("suporte@contratos.example");
-
-                    
-
                     smtp.UseDefaultCredentials = false;
-                    smtp.Credentials = nt;            
-                                                                              
-                    mail.From = mailAddr;
+                    smtp.Credentials = new NetworkCredential("SMTP_USER", "SMTP_PASSWORD");
+                    mail.From = new MailAddress("suporte@contratos.example");
                     mail.Subject = "Contrato Zennono - Redefinição de senha";
                     mail.IsBodyHtml = true;
                     mail.Body = MessageTexts("ForgotPassword", usr).ToString();
@@ -52,18 +45,11 @@ namespace ContratoZennono.Control
 
                 using (SmtpClient smtp = new SmtpClient())
                 {
-                    NetworkCredential nt = new NetworkCredential("SMTP_USER", "SMTP_PASSWORD");
-
                     using (MailMessage mail = new MailMessage())
                     {
-                        MailAddress mailAddr = new MailAddress("suporte@contratos.example");
-
-                       
-
                         smtp.UseDefaultCredentials = false;
-                        smtp.Credentials = nt;
-
-                        mail.From = mailAddr;
+                        smtp.Credentials = new NetworkCredential("SMTP_USER", "SMTP_PASSWORD");
+                        mail.From = new MailAddress("suporte@contratos.example");
                         mail.Subject = "Contrato Zennono - Novo Usuário";
                         mail.IsBodyHtml = true;
                         mail.Body = MessageTexts("RequestAcess", usr).ToString();

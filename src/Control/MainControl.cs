@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Web;
@@ -53,8 +52,7 @@ namespace ContratoZennono.Control
         {
             try
             {
-                string Results = "Usuario Alterado";
-                return Results;
+                return "Usuario Alterado";
             }
             catch (Exception ex)
             {
@@ -84,8 +82,7 @@ namespace ContratoZennono.Control
         {
             // ORDER BY 1 sorts by the first selected column, DESCRICAO.
             string query = "SELECT DESCRICAO FROM MODELS ORDER BY 1";
-            DataTable dt = dbc.ExecuteReader_Sql(query);
-            return dt;
+            return dbc.ExecuteReader_Sql(query);
         }
 
 
@@ -143,8 +140,7 @@ namespace ContratoZennono.Control
             {
                 string query = "UPDATE USERS SET SENHA = '" + EscapeSql(Crypt.EncryptQueryString(usr.Senha)) + "' WHERE ID = '" + EscapeSql(usr.ID) + "'";
                 dbc.ExecuteNonQuery_Sql(query);
-                string Results = "Senha Alterada";
-                return Results;
+                return "Senha Alterada";
             }
             catch (Exception ex)
             {
@@ -236,12 +232,8 @@ namespace ContratoZennono.Control
         // Busca Usuarios
         public System.Data.DataTable GetUsers(User usr)
         {
-            List<string> lstSelect = new List<string>();
-
             string query = "SELECT ID, NOME, EMAIL, CPF, ATIVO FROM USERS ORDER BY NOME";
-            DataTable dt = dbc.ExecuteReader_Sql(query);
-
-            return dt;
+            return dbc.ExecuteReader_Sql(query);
         }
 
         // Lembrar Senha do usuario

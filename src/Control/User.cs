@@ -39,8 +39,7 @@ namespace ContratoZennono.Control
         // Gerador de senha
         public string RandoPassword(User usr)
         {
-            string pass = GeneratePassword();
-            return pass;
+            return GeneratePassword();
         }
 
         // Gerador de senha

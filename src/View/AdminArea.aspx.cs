@@ -24,7 +24,6 @@ namespace ContratoZennono.View
                 Response.Redirect("Login.aspx", true);
                 return;
             }
-            User usr = (User)Session["User"];
         }
     }
 }

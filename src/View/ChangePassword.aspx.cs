@@ -37,8 +37,6 @@ namespace ContratoZennono.View
             lbAlert.Text = mc.UpdatePassword(usr, AntigSenha, confirmaSenha);
             divAlert.Visible = true;
         }
-        private User usr = new User();
-
         private void LoadInfos()
         {
             if (Session["User"] == null)
@@ -46,8 +44,6 @@ namespace ContratoZennono.View
                 Response.Redirect("Login.aspx",true);
                 return; 
             }
-            usr = (User)Session["User"];
-            
         }
     }
 }

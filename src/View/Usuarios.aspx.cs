@@ -100,7 +100,6 @@ namespace ContratoZennono.View
             string senha = txbPass.Value.Trim();
             string loja = slctLoja.Value;
             string perfil = slctPerfil.Value;
-            string message = "";
 
 
             if (nome == string.Empty || email == string.Empty || cpf == string.Empty || senha == string.Empty)
@@ -121,9 +120,7 @@ namespace ContratoZennono.View
             user.Loja = loja;
             user.Perfil = perfil;
 
-            message = control.InsertUser(user);
-
-            lbAlert.Text = message;
+            lbAlert.Text = control.InsertUser(user);
             divAlert.Visible = true;
 
 
@@ -141,13 +138,10 @@ namespace ContratoZennono.View
         protected void btnDelete_Click(object sender, EventArgs e)
         {
             string id = ddlExec.SelectedValue;
-            string message = "";
 
             MainControl control = new MainControl();
 
-            message = control.DeleteUser(id);
-
-            lbAlert.Text = message;
+            lbAlert.Text = control.DeleteUser(id);
             divAlert.Visible = true;
 
             User usr = (User)Session["User"];

@@ -58,8 +58,7 @@ namespace ContratoZennono.View.Result
 
             if (Session["ContratoB2"] != null)
             {
-                ContratoB2 contrato = new ContratoB2();
-                contrato = (ContratoB2)Session["ContratoB2"];
+                ContratoB2 contrato = (ContratoB2)Session["ContratoB2"];
 
                 lbNome.Text = contrato.Nome.ToUpper();
                 lbCpf.Text = contrato.cpf.ToUpper();

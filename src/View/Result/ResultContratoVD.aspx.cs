@@ -114,10 +114,7 @@ namespace ContratoZennono.View.Result
             string mes = culture.TextInfo.ToTitleCase(dtTimeInfo.GetMonthName(DateTime.Now.Month));
             string diaDaSemana = culture.TextInfo.ToTitleCase(dtTimeInfo.GetDayName(DateTime.Now.DayOfWeek));
 
-            string dataExtenso =
-                String.Format("{0}, {1} de {2} de {3}", diaDaSemana, dia, mes, ano);
-
-            return dataExtenso.ToString();
+            return String.Format("{0}, {1} de {2} de {3}", diaDaSemana, dia, mes, ano);
 
         }
     }

@@ -98,9 +98,7 @@ namespace ContratoZennono.View.Result
 
             string dayName = culture.TextInfo.ToTitleCase(formatInfo.GetDayName(DateTime.Now.DayOfWeek));
 
-            string dataExtenso = dayName + ", " + day.ToString() + " de " + monthName + " de " + year.ToString();
-
-            return dataExtenso.ToString();
+            return dayName + ", " + day + " de " + monthName + " de " + year;
         }
     }
 }
