@@ -1,5 +1,5 @@
 -- Banco Contratos_Zennono (SQL Server).
--- USERS: MainControl.Login lê as colunas 1 a 6 pela posição (NOME, EMAIL, SENHA, CPF, LOJA, PERFIL).
+-- USERS: MainControl.Login lê as colunas 0 a 6 pela posição (ID, NOME, EMAIL, SENHA, CPF, LOJA, PERFIL).
 CREATE TABLE MODELS (
     ID INT IDENTITY(1,1) PRIMARY KEY,
     DESCRICAO NVARCHAR(100) NOT NULL
@@ -16,7 +16,7 @@ CREATE TABLE USERS (
     ATIVO INT NOT NULL DEFAULT 1
 );
 GO
--- Os mesmos usuários sob o nome usado por Mail e User.ChangePassword; ADMIN = 1 para o perfil ADM.
+-- Os mesmos usuários sob o nome usado por Mail; ADMIN = 1 para o perfil ADM.
 CREATE VIEW USUARIOS AS
     SELECT ID, NOME, EMAIL, SENHA, CPF, LOJA, PERFIL, ATIVO,
            CASE WHEN PERFIL = 'ADM' THEN 1 ELSE 0 END AS ADMIN
